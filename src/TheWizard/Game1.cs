@@ -51,22 +51,14 @@ namespace TheWizard
         }
 
         
-        protected override void LoadGraphicsContent(bool loadAllContent)
+        protected override void LoadContent()
         {
-            if (loadAllContent)
-            {
-                
-            }
-
             
         }
 
-        protected override void UnloadGraphicsContent(bool unloadAllContent)
+        protected override void UnloadContent()
         {
-            if (unloadAllContent == true)
-            {
-                content.Unload();
-            }
+            content.Unload();
         }
         protected override void Update(GameTime gameTime)
         {

@@ -1,0 +1,12 @@
+using Microsoft.Xna.Framework.Content;
+using Microsoft.Xna.Framework.Graphics;
+
+namespace TheWizard
+{
+    class TileEngine
+    {
+        public TileEngine(GraphicsDevice graphicsDevice, ContentManager content)
+        {
+        }
+    }
+}
