@@ -11,7 +11,6 @@ namespace TheWizard
         Terrain mTerrain;
         Gravity mGravity = new Gravity();
         Vector2 mStart = new Vector2(50, 200);
-        double mSpeed = 250;
 
         public Wizard(GraphicsDevice graphicsDevice, ContentManager content, Terrain terrain)
         {
@@ -37,11 +36,11 @@ namespace TheWizard
 
             if (kbState.IsKeyDown(Keys.Left))
             {
-                mSprite.Position.X -= (float)(mSpeed * seconds);
+                mSprite.Position.X -= (float)(250 * seconds);
             }
             if (kbState.IsKeyDown(Keys.Right))
             {
-                mSprite.Position.X += (float)(mSpeed * seconds);
+                mSprite.Position.X += (float)(250 * seconds);
             }
             if (mSprite.Position.Y < ground)
             {

@@ -8,21 +8,15 @@ namespace TheWizard.Sprite
         Texture2D mTexture;
         public Vector2 Position;
         public int Mass;
+        public int Width;
+        public int Height;
 
         public Sprite(Texture2D texture, Vector2 position)
         {
             mTexture = texture;
             Position = position;
-        }
-
-        public int Width
-        {
-            get { return mTexture.Width; }
-        }
-
-        public int Height
-        {
-            get { return mTexture.Height; }
+            Width = texture.Width;
+            Height = texture.Height;
         }
 
         public void Draw(SpriteBatch spriteBatch)
