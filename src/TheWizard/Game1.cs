@@ -139,9 +139,7 @@ namespace TheWizard
         }
         public bool GameOver()
         {
-          int mLive = mLives.getLives();
-
-          if (mLive == 0)
+          if (mLives.getLives() == 0)
           {
             return true;
           }
